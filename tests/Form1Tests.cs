@@ -141,13 +141,14 @@ public class Form1Tests : IDisposable
         MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0);
         Grid.CurrentCell = Grid[3, 2];
         mouseClick.Invoke(Grid, new object[] { click });
-        Assert.Equal(GridRows()[2][1], Field<TextBox>("SelectedName").Text);
-        Assert.Equal(GridRows()[2][7], Field<TextBox>("SelectedID").Text);
+        string[] row = GridRows()[2];
+        Assert.Equal(row[1], Field<TextBox>("SelectedName").Text);
+        Assert.Equal(row[7], Field<TextBox>("SelectedID").Text);
         // With no cell selected the click changes nothing.
         Grid.ClearSelection();
         Grid.CurrentCell = null;
         mouseClick.Invoke(Grid, new object[] { click });
-        Assert.Equal(GridRows()[2][1], Field<TextBox>("SelectedName").Text);
+        Assert.Equal(row[1], Field<TextBox>("SelectedName").Text);
         }
 
     [Fact]
