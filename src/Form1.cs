@@ -163,7 +163,7 @@ namespace db_01
         private void SetGridViewData()
             {
             int n, i;
-            int ID; string Name; string N2; string Name3; int Age; string City; string Street; int Number;
+            int ID; string Name; string N2; string Name3; int Age; string City; string Street; int? Number;
 
             // Fields are read by position, so the Pacient column order must be ID, surname, first
             // name, patronymic, age, city, street, card number.
@@ -172,8 +172,8 @@ namespace db_01
             //
             for ( i = 0; i < n; i++ )
                 {
-                // Convert.ToInt32 throws on DBNull, so ID, age and card number must not be empty.
-                // The text fields turn DBNull into an empty string.
+                // Convert.ToInt32 throws on DBNull, so ID and age must not be empty; an empty card
+                // number stays empty. The text fields turn DBNull into an empty string.
                 ID = Convert.ToInt32(Db.dataset.Tables["Pacient"].Rows[i][0]);
                 Name = Db.dataset.Tables["Pacient"].Rows[i][1].ToString();
                 N2 = Db.dataset.Tables["Pacient"].Rows[i][2].ToString();
@@ -181,7 +181,7 @@ namespace db_01
                 Age = Convert.ToInt32(Db.dataset.Tables["Pacient"].Rows[i][4]);
                 City = Db.dataset.Tables["Pacient"].Rows[i][5].ToString();
                 Street = Db.dataset.Tables["Pacient"].Rows[i][6].ToString();
-                Number = Convert.ToInt32(Db.dataset.Tables["Pacient"].Rows[i][7]);
+                Number = Db.dataset.Tables["Pacient"].Rows[i].IsNull(7) ? (int?)null : Convert.ToInt32(Db.dataset.Tables["Pacient"].Rows[i][7]);
                 //                     
                 MyDataGridView.Rows.Add(ID, Name, N2, Name3, Age, City, Street, Number);
                 //

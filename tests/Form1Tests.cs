@@ -128,8 +128,11 @@ public class Form1Tests : IDisposable
     public void SetGridViewShowsTheTableAsItIsNow()
         {
         Start();
-        Click("AddTable", "AddRaw", "SetGridView", "SetGridView");
-        Assert.Contains(GridRows(), r => r[1] == "Gates");
+        Click("AddTable", "AddRaw");
+        // A patient without a card number, as Add Raw leaves one where the column has no default.
+        new MyDB("db1.mdb", false).DoSQL("UPDATE Pacient SET Number = NULL WHERE Name = 'Gates'");
+        Click("SetGridView", "SetGridView");
+        Assert.Contains(GridRows(), r => r[1] == "Gates" && r[7] == "");
         Assert.Equal(TableRows("Pacient"), GridRows());
         }
 
