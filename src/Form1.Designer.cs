@@ -104,7 +104,7 @@ namespace db_01
             this.MyDataGridView.Name = "MyDataGridView";
             this.MyDataGridView.Size = new System.Drawing.Size(853, 310);
             this.MyDataGridView.TabIndex = 9;
-            this.MyDataGridView.MouseClick += new System.Windows.Forms.MouseEventHandler(this.NyDataGridView_MouseClick);
+            this.MyDataGridView.MouseClick += new System.Windows.Forms.MouseEventHandler(this.MyDataGridView_MouseClick);
             // 
             // SetGridView
             // 

@@ -202,7 +202,7 @@ namespace db_01
             }
 
         //--------------------------------------------------------
-        private void NyDataGridView_MouseClick( object sender, MouseEventArgs e )
+        private void MyDataGridView_MouseClick( object sender, MouseEventArgs e )
             {
             DataGridViewCell cell;
             int i;
