@@ -52,7 +52,6 @@ namespace db_01
             // The path is resolved against the working directory at launch, not the exe folder, so
             // starting the tool from elsewhere moves or breaks the data folder.
             Directory.SetCurrentDirectory(@"..\..\..\..\Data");
-            String s = Directory.GetCurrentDirectory();
             }
 
         //------------------- Знак закрытия приложения -----------------------------
